@@ -1,0 +1,76 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace WebApplication5
+{
+    public partial class roomType : System.Web.UI.Page
+    {
+        SqlConnection conn = new SqlConnection("Data Source=dbhost.example\\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+
+     
+         
+
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            BindData();
+
+        }
+
+        public void LoadTypeRoom2()
+        {
+
+
+
+
+        }
+
+        protected void TypeRoomList_ItemDataBound(Object sender, RepeaterItemEventArgs e)
+        {
+               Label lbl;
+            lbl = (Label)e.Item.FindControl("TypeName"); 
+            if (lbl != null)
+            {
+                lbl.Text = DataBinder.Eval(e.Item.DataItem, "TypeName").ToString();
+            }
+        }
+
+
+        protected void TypeRoomList_ItemCommand(object source, RepeaterCommandEventArgs e)
+        {
+            conn.Open();
+            SqlCommand command = conn.CreateCommand();
+            command.CommandType = System.Data.CommandType.Text;
+            command.CommandText = "Select * From TypeRoom";
+            conn.Close();
+
+        }
+
+        private void BindData()
+        {
+            conn.Open();
+            SqlCommand command = conn.CreateCommand();
+            command.CommandType = System.Data.CommandType.Text;
+            command.CommandText = "Select * From TypeRoom";
+
+            SqlCommand cmd = new SqlCommand(command.CommandText, conn);
+            SqlDataAdapter adap = new SqlDataAdapter(cmd);
+            DataSet objDS = new DataSet();
+            adap.Fill(objDS, "TypeRoom");
+          
+            conn.Close();
+        }
+
+        private void Page_Unload()
+        {
+            conn.Close();
+            conn = null;
+        }
+
+    }
+
+}

@@ -1,0 +1,12 @@
+namespace WebApplication5
+{
+    public partial class patientLists
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Label Label3;
+        protected global::System.Web.UI.WebControls.Button addNewPatient;
+        protected global::System.Web.UI.WebControls.TextBox searchRoom;
+        protected global::System.Web.UI.WebControls.GridView PatientList;
+        protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;
+    }
+}
