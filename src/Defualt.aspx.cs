@@ -12,7 +12,7 @@ namespace WebApplication5
     {
         //ConnectionStrings
         private SqlConnection conn = new SqlConnection(
-           @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+           WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
 
 

@@ -9,7 +9,7 @@ namespace WebApplication5
 {
     public partial class roomType : System.Web.UI.Page
     {
-        SqlConnection conn = new SqlConnection("Data Source=dbhost.example\\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+        SqlConnection conn = new SqlConnection(System.Web.Configuration.WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
      
          

@@ -17,7 +17,7 @@ namespace WebApplication5
         /// command.
         /// </summary>
         private SqlConnection conn = new SqlConnection(
-          @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+          WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// Fills the room list only on first load; view state keeps the items and selection across

@@ -16,7 +16,7 @@ namespace WebApplication5
         /// Opened and closed within each handler rather than held across requests.
         /// </summary>
         private SqlConnection conn = new SqlConnection(
-          @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+          WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// Type list is bound once; view state preserves it on postback.

@@ -13,7 +13,7 @@ namespace WebApplication5
 
         //ConnectionStrings
         private SqlConnection conn = new SqlConnection(
-           @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+           WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// On first load only, empties the type-name box.

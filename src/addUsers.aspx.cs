@@ -11,7 +11,7 @@ namespace WebApplication5
     {
 
         private SqlConnection conn = new SqlConnection(
-         @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+         WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// No data is loaded; the form renders with empty fields.

@@ -21,7 +21,7 @@ namespace WebApplication5
         /// </summary>
         private SqlDataAdapter dtReader;
         private SqlConnection conn = new SqlConnection(
-         @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+         System.Web.Configuration.WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         protected void Page_Load(object sender, EventArgs e)
         {

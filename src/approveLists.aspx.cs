@@ -14,7 +14,7 @@ namespace WebApplication5
     {
 
         private SqlConnection conn = new SqlConnection(
-         @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+         WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// Builds the list on every load and discards it; markup calls the method again to render.

@@ -13,7 +13,7 @@ namespace WebApplication5
         /// Declared only; the page loads no data.
         /// </summary>
         private SqlConnection conn = new SqlConnection(
-          @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+          WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// No load logic; the search box and link do nothing server-side here.

@@ -14,7 +14,7 @@ namespace WebApplication5
     public partial class patientLists : System.Web.UI.Page
     {
         private SqlConnection conn = new SqlConnection(
-         @"Data Source=dbhost.example\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+         WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         /// <summary>
         /// Builds a command but never executes it; only opens and closes the connection.

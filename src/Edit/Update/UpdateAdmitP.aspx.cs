@@ -10,7 +10,7 @@ namespace WebApplication5.Edit.Update
 {
     public partial class UpdateAdmitP : System.Web.UI.Page
     {
-        SqlConnection conn = new SqlConnection("Data Source=dbhost.example\\HOSPITALBED; Initial Catalog=DatabaseHospital; Integrated Security=True ");
+        SqlConnection conn = new SqlConnection(System.Web.Configuration.WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
         protected void Page_Load(object sender, EventArgs e)
         {

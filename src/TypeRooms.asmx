@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="TypeRooms.asmx.cs" Class="WebApplication5.TypeRooms" %>
