@@ -61,6 +61,8 @@ namespace WebApplication5
             SqlDataAdapter adap = new SqlDataAdapter(cmd);
             DataSet objDS = new DataSet();
             adap.Fill(objDS, "TypeRoom");
+            GridView1.DataSource = objDS;
+            GridView1.DataBind();
           
             conn.Close();
         }

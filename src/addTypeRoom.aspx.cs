@@ -51,7 +51,7 @@ namespace WebApplication5
             conn.Close();
             ClearTextBox();
             // Redirect discards the earlier alert output, so only the list page is shown.
-            Response.Redirect("TypeRooms.aspx");
+            Response.Redirect("TypeRoomsMaster.aspx");
         }
 
         private void ClearTextBox()

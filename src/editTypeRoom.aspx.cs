@@ -15,13 +15,16 @@ namespace WebApplication5
         private SqlConnection conn = new SqlConnection(
            WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
         /// <summary>
-        /// Refills the textbox on every load, including postback, before the click handler reads
-        /// it.
+        /// Fills the textbox on first load only, so a postback keeps the name typed for the click
+        /// handler.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
             string id = Request.QueryString["IDT"];
-            this.nameTypeRoom.Text = Request.QueryString["TypeName"];
+            if (!IsPostBack)
+            {
+                this.nameTypeRoom.Text = Request.QueryString["TypeName"];
+            }
         }
 
         /// <summary>
@@ -51,7 +54,7 @@ namespace WebApplication5
             conn.Close();
             Clear();
             // Redirect drops the alert output written above.
-            Response.Redirect("TypeRooms.aspx");
+            Response.Redirect("TypeRoomsMaster.aspx");
         }
         private void Clear()
         {
