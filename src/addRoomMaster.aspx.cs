@@ -63,9 +63,9 @@ namespace WebApplication5
                 Response.Write("<script>alert('ไม่สามารถเพิ่มห้องได้')</script>");
             }
             // Redirect ends the response by default, so the alert written above is discarded and
-            // the lines after it do not run.
-            Response.Redirect("RoomLists.aspx");
+            // the lines after it do not run: the connection is closed first.
             conn.Close();
+            Response.Redirect("RoomMaster.aspx");
             ClearTextBox();
         }
 
