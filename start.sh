@@ -14,7 +14,8 @@ if [ -z "${NO_BUILD:-}" ]; then
 fi
 trap 'trap - EXIT INT TERM; kill 0 2>/dev/null; rm -rf "$run"' EXIT INT TERM
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$DB" 14330 src/App_Data/DatabaseHospital.sql &
-fastcgi-mono-server4 /applications=/:"$root/src/" /socket=tcp:127.0.0.1:9001 &
+rm -f /tmp/WebApplication5.fastcgi.sock
+fastcgi-mono-server4 /applications=/:"$root/src/" /socket=unix:/tmp/WebApplication5.fastcgi.sock &
 nginx -p "$run" -c "$root/nginx.conf" -e stderr &
 echo "site: http://127.0.0.1:8080/Defualt.aspx"
 wait

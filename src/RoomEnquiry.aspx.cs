@@ -15,6 +15,10 @@ namespace WebApplication5
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (IsPostBack)
+            {
+                return;
+            }
             conn.Open();
 
             SqlCommand command = conn.CreateCommand();
@@ -36,7 +40,7 @@ namespace WebApplication5
             conn.Open();
             SqlCommand command = conn.CreateCommand();
             command.CommandType = System.Data.CommandType.Text;
-            command.CommandText = "Select r.RoomStatusName, r.RoomName, t.TypeName From Patient p, Room r, TypeRoom t,Bed b Where r.TypeRoomID = (@TypeRoomID) AND r.IDR = b.IDR AND r.IDR =p.IDR";
+            command.CommandText = "Select r.RoomStatusName, r.RoomName, t.TypeName From Patient p, Room r, TypeRoom t,Bed b Where r.TypeRoomID = (@TypeRoomID) AND r.IDR = b.IDR AND r.IDR =p.IDR AND r.TypeRoomID = t.IDT";
             command.Parameters.AddWithValue("@TypeRoomID", typeRoomList.SelectedValue);
             SqlDataReader dr = command.ExecuteReader();
 

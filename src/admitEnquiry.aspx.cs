@@ -126,7 +126,7 @@ namespace WebApplication5
                 LinkEdit.Text = "แก้ไข";
                 // Every field is passed in the query string and URL-encoded, so names with & or
                 // spaces survive.
-                LinkEdit.NavigateUrl = "UpdateAdmitP.aspx?RoomDetail_IDP=" + HttpUtility.UrlEncode(DataBinder.Eval(e.Item.DataItem, "RoomDetail_IDP").ToString())
+                LinkEdit.NavigateUrl = "Edit/Update/UpdateAdmitP.aspx?RoomDetail_IDP=" + HttpUtility.UrlEncode(DataBinder.Eval(e.Item.DataItem, "RoomDetail_IDP").ToString())
                     + "&RoomDetail_PName=" + HttpUtility.UrlEncode(DataBinder.Eval(e.Item.DataItem, "RoomDetail_PName").ToString())
                     + "&RoomDetail_IDT=" + HttpUtility.UrlEncode(DataBinder.Eval(e.Item.DataItem, "RoomDetail_IDT").ToString())
                     + "&RoomDetail_IDR=" + HttpUtility.UrlEncode(DataBinder.Eval(e.Item.DataItem, "RoomDetail_IDR").ToString())
@@ -155,12 +155,13 @@ namespace WebApplication5
             admitList.DataSource = drListdata;
             admitList.DataBind();
             drListdata.Close();
-            // The connection stays open here; Page_Unload closes it.
+            // Closed here: ListRoomStatus opens the same connection again while the page renders.
+            conn.Close();
             drListdata = null;
         }
 
         /// <summary>
-        /// Page_Unload closes the connection left open by BindData.
+        /// Closes the page's connection at the end of the request.
         /// </summary>
         private void Page_Unload()
         {

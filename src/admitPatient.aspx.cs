@@ -21,8 +21,8 @@ namespace WebApplication5
 
 
         /// <summary>
-        /// Dropdowns for room and bed are rebound on every request so each reflects the current
-        /// parent selection.
+        /// Dropdowns for room and bed are bound on first load; the SelectedIndexChanged handlers
+        /// rebind them when the parent selection changes.
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -33,11 +33,11 @@ namespace WebApplication5
                 // index 0 of the room list.
                 roomNameList.Items.Insert(0, "โปรดเลือกประเภทก่อน"); 
 
+                // Rebinding replaces roomNameList items, so the placeholder above is lost once this
+                // runs.
+                LoadroomNameList();
+                LoadBedRoomList();
             }
-            // Rebinding replaces roomNameList items, so the placeholder above is lost once this
-            // runs.
-            LoadroomNameList();
-            LoadBedRoomList();
         }
 
         public void GetTypeRoom()
@@ -119,6 +119,9 @@ namespace WebApplication5
             cmd.Parameters.AddWithValue("@RoomDetail_IDR", roomNameList.SelectedValue);
             cmd.Parameters.AddWithValue("@RoomDetail_IDB", bedRoomList.SelectedValue);
             Int32 i = cmd.ExecuteNonQuery();
+            // The patient's room, which the room enquiry and the room-status table look up.
+            cmd.CommandText = "Update Patient SET IDR=@RoomDetail_IDR Where IDP=@RoomDetail_IDP";
+            cmd.ExecuteNonQuery();
 
             if (i != 0)
             {
@@ -134,20 +137,20 @@ namespace WebApplication5
         }
 
         /// <summary>
-        /// Setting SelectedItem.Value renames the selected item's value rather than deselecting it;
-        /// SelectedItem is null on an empty list and throws.
+        /// Empties the patient fields and goes back to the first type, with its rooms and beds.
         /// </summary>
         private void ClearTextBox()
         {
             searchIDP.Text = "";
             namePatient.Text = "";
-            typeRoomList.SelectedItem.Value = "";
-            roomNameList.SelectedItem.Value = "";
-            bedRoomList.SelectedItem.Value = "";
+            typeRoomList.ClearSelection();
+            LoadroomNameList();
+            LoadBedRoomList();
         }
 
         protected void roomNameList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            LoadBedRoomList();
         }
 
         protected void bedRoomList_SelectedIndexChanged(object sender, EventArgs e)
@@ -156,6 +159,8 @@ namespace WebApplication5
 
         protected void typeRoomList_SelectedIndexChanged(object sender, EventArgs e)
         {
+            LoadroomNameList();
+            LoadBedRoomList();
         }
 
         /// <summary>

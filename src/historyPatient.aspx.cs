@@ -9,18 +9,40 @@ namespace WebApplication5
 {
     public partial class historyPatient : System.Web.UI.Page
     {
-        /// <summary>
-        /// Declared only; the page loads no data.
-        /// </summary>
         private SqlConnection conn = new SqlConnection(
           WebConfigurationManager.ConnectionStrings["DatabaseHospital"].ConnectionString);
 
-        /// <summary>
-        /// No load logic; the search box and link do nothing server-side here.
-        /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// Returns the admissions of the patient number typed in searchHistory as HTML rows; the
+        /// page markup calls this during render.
+        /// </summary>
+        public string loadHistory()
+        {
+            string streader = "";
+            conn.Open();
+            SqlCommand cmd = conn.CreateCommand();
+            cmd.CommandType = System.Data.CommandType.Text;
+            cmd.CommandText = "select RoomDetail_IDP,RoomDetail_PName,RoomDetail_IDT,RoomDetail_IDR,RoomDetail_IDB,RoomDetail_Status from RoomDetail Where RoomDetail_IDP=@IDP";
+            cmd.Parameters.AddWithValue("@IDP", searchHistory.Text);
+
+            SqlDataReader drlist = cmd.ExecuteReader();
+            while (drlist.Read())
+            {
+                streader = streader + "<tr>";
+                for (int i = 0; i < drlist.FieldCount; i++)
+                {
+                    streader = streader + "<td>" + HttpUtility.HtmlEncode(drlist[i].ToString()) + "</td>";
+                }
+                streader = streader + "</tr>";
+            }
+
+            conn.Close();
+            return streader;
         }
     }
 }

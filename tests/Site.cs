@@ -29,20 +29,23 @@ namespace WebApplication5.Tests
             start.Environment["NO_BUILD"] = "1";
             start.Environment["DB"] = Path.Combine(dir, "test.db");
             process = Process.Start(start);
-            process.OutputDataReceived += (s, e) => { };
-            process.ErrorDataReceived += (s, e) => { };
+            var log = new System.Text.StringBuilder();
+            process.OutputDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
+            process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
             using var http = new HttpClient();
-            for (var until = DateTime.Now.AddSeconds(120); ; Thread.Sleep(500))
+            for (var until = DateTime.Now.AddSeconds(120); DateTime.Now < until; Thread.Sleep(500))
             {
                 try
                 {
                     if (http.GetAsync(Root + "Defualt.aspx").Result.IsSuccessStatusCode)
                         return;
                 }
-                catch (AggregateException) when (DateTime.Now < until) { }
+                catch (AggregateException) { }
             }
+            Dispose();
+            throw new TimeoutException("the site did not start: " + log);
         }
 
         public void Dispose()
@@ -110,9 +113,9 @@ namespace WebApplication5.Tests
         /// <summary>The form name of a control with this ID on the current page.</summary>
         public string Name(string id)
         {
-            var m = Regex.Match(Html, "name=\"([^\"]*\\$)?" + Regex.Escape(id) + "\"");
+            var m = Regex.Match(WebUtility.HtmlDecode(Html), "(?:name=\"|__doPostBack\\(')((?:[^\"']*\\$)?" + Regex.Escape(id) + ")[\"']");
             Assert.True(m.Success, "no control " + id + " on " + Url);
-            return WebUtility.HtmlDecode(m.Value.Substring(6, m.Value.Length - 7));
+            return m.Groups[1].Value;
         }
 
         /// <summary>The text of the element with this control ID (a label, an option chosen).</summary>
@@ -172,11 +175,17 @@ namespace WebApplication5.Tests
             Post("submitNewBed", null, ("noBed", name), ("roomNumberList", Options("roomNumberList").options.First(o => o.Value == roomName).Key));
         }
 
+        /// <summary>Chooses the option with this text in a dropdown that posts back.</summary>
+        public void Choose(string list, string text)
+        {
+            Post(null, list, (list, Options(list).options.First(o => o.Value == text).Key));
+        }
+
         string Show(HttpResponseMessage response)
         {
             Html = response.Content.ReadAsStringAsync().Result;
             Url = response.RequestMessage.RequestUri;
-            Assert.True(response.IsSuccessStatusCode, Url + " answered " + (int)response.StatusCode + ": " + Html);
+            Assert.True(response.IsSuccessStatusCode, Url + " answered " + (int)response.StatusCode + ": " + Regex.Replace(Regex.Replace(Html, "(?s)<(style|script).*?</\\1>", ""), "<[^>]*>", ""));
             return Html;
         }
 

@@ -15,14 +15,15 @@ namespace WebApplication5.Edit.Update
         protected void Page_Load(object sender, EventArgs e)
         {
 
-              
+            if (!IsPostBack)
+            {
                 viewData();
                 GetTypeRoom();
                 LoadroomNameList();
                 LoadBedRoomList();
             
                 searchIDP.Text = Request.QueryString["RoomDetail_IDP"];
-
+            }
 
         }
      
@@ -64,8 +65,6 @@ namespace WebApplication5.Edit.Update
 
             conn.Close();
 
-            Clear();
-
 
         }
 
@@ -96,7 +95,7 @@ namespace WebApplication5.Edit.Update
           
 
 
-            Response.Redirect("admitLists.aspx");
+            Response.Redirect("~/admitEnquiry.aspx");
 
         }
 
@@ -114,14 +113,13 @@ namespace WebApplication5.Edit.Update
 
         protected void typeRoomList_SelectedIndexChanged(object sender, EventArgs e)
         {
-           
-
+            LoadroomNameList();
+            LoadBedRoomList();
         }
 
         protected void roomNameList_SelectedIndexChanged(object sender, EventArgs e)
         {
-          
-
+            LoadBedRoomList();
         }
 
         protected void bedRoomList_SelectedIndexChanged(object sender, EventArgs e)
@@ -136,7 +134,7 @@ namespace WebApplication5.Edit.Update
             SqlCommand command = conn.CreateCommand();
 
             command.CommandType = System.Data.CommandType.Text;
-            command.CommandText = "Update RoomDetail SET RoomDetail_Status= ('Check-Out') Where RoomDetail_IDR=@IDP ";
+            command.CommandText = "Update RoomDetail SET RoomDetail_Status= ('Check-Out') Where RoomDetail_IDP=@IDP ";
             command.Parameters.AddWithValue("@IDP", Request.QueryString["RoomDetail_IDP"] ?? "");
             command.ExecuteNonQuery();
             conn.Close();
