@@ -94,6 +94,11 @@ namespace WebApplication5
             ClearTextBox();
         }
 
+        protected void ButtonReset_Click(object sender, EventArgs e)
+        {
+            ClearTextBox();
+        }
+
         private void ClearTextBox()
         {
             namePatient.Text = "";
