@@ -6,13 +6,13 @@ set -e
 cd "$(dirname "$0")"
 root=$PWD
 DB=${DB:-$root/data/DatabaseHospital.db}
-run=$(mktemp -d)
-mkdir -p "$(dirname "$DB")"
+run=$(dirname "$DB")/nginx
+mkdir -p "$run"
 if [ -z "${NO_BUILD:-}" ]; then
     dotnet build src -v q -nologo
     dotnet build stubs/SqlServer -v q -nologo
 fi
-trap 'trap - EXIT INT TERM; kill 0 2>/dev/null; rm -rf "$run"' EXIT INT TERM
+trap 'trap - EXIT INT TERM; kill 0 2>/dev/null' EXIT INT TERM
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "$DB" 14330 src/App_Data/DatabaseHospital.sql &
 rm -f /tmp/WebApplication5.fastcgi.sock
 fastcgi-mono-server4 /applications=/:"$root/src/" /socket=unix:/tmp/WebApplication5.fastcgi.sock &
