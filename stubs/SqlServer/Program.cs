@@ -87,8 +87,11 @@ static class Program
                 Send(s, m.ToArray());
             }
         }
-        catch (EndOfStreamException) { }
         catch (IOException) { }
+        catch (Exception e)
+        {
+            Console.Error.WriteLine(e.Message);
+        }
     }
 
     // One message: its packets up to the one marked end of message.
@@ -205,7 +208,7 @@ static class Program
                     Row(w, row, types);
                 Done(w, 0x10, 0xC1, rows.Count);
             }
-            catch (Exception e) when (e is SqliteException || e is InvalidOperationException || e is FormatException)
+            catch (Exception e)
             {
                 Token(w, 0xAA, t =>
                 {
