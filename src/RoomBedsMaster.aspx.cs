@@ -35,9 +35,9 @@ namespace WebApplication5
                 string TypeName = dr.GetString(2);
 
                 html_row = html_row + "<tr>";
-                html_row = html_row + "<td>" + BedName + "</td>";
-                html_row = html_row + "<td>" + RoomName + "</td>";
-                html_row = html_row + "<td>" + TypeName + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(BedName) + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomName) + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(TypeName) + "</td>";
                 html_row = html_row + "</tr>";
                 i++;
             }

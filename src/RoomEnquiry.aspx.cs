@@ -40,7 +40,7 @@ namespace WebApplication5
             conn.Open();
             SqlCommand command = conn.CreateCommand();
             command.CommandType = System.Data.CommandType.Text;
-            command.CommandText = "Select r.RoomStatusName, r.RoomName, t.TypeName From Patient p, Room r, TypeRoom t,Bed b Where r.TypeRoomID = (@TypeRoomID) AND r.IDR = b.IDR AND r.IDR =p.IDR AND r.TypeRoomID = t.IDT";
+            command.CommandText = "Select r.RoomStatusName, r.RoomName, t.TypeName From Patient p, Room r, TypeRoom t,Bed b, RoomDetail d Where r.TypeRoomID = (@TypeRoomID) AND r.IDR = b.IDR AND r.IDR =p.IDR AND r.TypeRoomID = t.IDT AND d.RoomDetail_IDP = p.IDP AND d.RoomDetail_IDB = b.IDBed";
             command.Parameters.AddWithValue("@TypeRoomID", typeRoomList.SelectedValue);
             SqlDataReader dr = command.ExecuteReader();
 
@@ -55,9 +55,9 @@ namespace WebApplication5
 
                 html_row = html_row + "<tr>";
                 html_row = html_row + "<td>" + i + "</td>";
-                html_row = html_row + "<td>" + RoomStatusName + "</td>";
-                html_row = html_row + "<td>" + RoomName + "</td>";
-                html_row = html_row + "<td>" + TypeName + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomStatusName) + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomName) + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(TypeName) + "</td>";
                 html_row = html_row + "<td>" + "</td>";
                 html_row = html_row + "<td>" + "</td>";
                 html_row = html_row + "<td>" + "</td>";

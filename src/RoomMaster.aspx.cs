@@ -35,8 +35,8 @@ namespace WebApplication5
                 string TypeName = dr.GetString(1);
                 
                 html_row = html_row + "<tr>";
-                html_row = html_row + "<td>" + RoomName + "</td>";
-                html_row = html_row + "<td>" + TypeName + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomName) + "</td>";
+                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(TypeName) + "</td>";
                 html_row = html_row + "</tr>";
                 i++;
             }
@@ -52,7 +52,7 @@ namespace WebApplication5
             command.CommandType = System.Data.CommandType.Text;
 
 
-            command.CommandText = "Update Room SET RoomName = @RoomName, TypeRoom = @TypeRoomID Where IDR = @idr";
+            command.CommandText = "Update Room SET RoomName = @RoomName, TypeRoomID = @TypeRoomID Where IDR = @idr";
             command.Parameters.AddWithValue("@idr", idr);
             command.Parameters.AddWithValue("@RoomName", RoomName);
             command.Parameters.AddWithValue("@TypeRoomID", TypeRoomID);

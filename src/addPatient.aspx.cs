@@ -87,7 +87,7 @@ namespace WebApplication5
         {
             IDcardPatient.Text = "";
             namePatient.Text = "";
-            genderSelect.Text = "";           
+            genderSelect.ClearSelection();
             addrPatient.Text = "";
             telPatient.Text = "";
         }

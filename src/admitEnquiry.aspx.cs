@@ -41,9 +41,8 @@ namespace WebApplication5
             conn.Open();
             SqlCommand cmd = conn.CreateCommand();
             cmd.CommandType = System.Data.CommandType.Text;
-            // Old-style comma join: one row per patient-bed pair in the patient's room, so a room
-            // with three beds lists each patient three times.
-            cmd.CommandText = "select p.PName,r.RoomName,b.BedName,r.RoomStatusName from Patient p, Room r, Bed b Where r.IDR = p.IDR AND r.IDR = b.IDR ";
+            // The bed is the one the patient's admission holds, so each admission is one row.
+            cmd.CommandText = "select p.PName,r.RoomName,b.BedName,r.RoomStatusName from Patient p, Room r, Bed b, RoomDetail d Where r.IDR = p.IDR AND r.IDR = b.IDR AND d.RoomDetail_IDP = p.IDP AND d.RoomDetail_IDB = b.IDBed ";
             SqlDataReader drlist;
             drlist = cmd.ExecuteReader();
             int iCount = 1;

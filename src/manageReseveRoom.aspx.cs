@@ -46,8 +46,8 @@ namespace WebApplication5
 
             SqlCommand command = conn.CreateCommand();
             command.CommandType = System.Data.CommandType.Text;
-            command.CommandText = "select RoomStatus from Room Where RoomStatus = ((0)) OR RoomStatus = ((1))";
-           
+            command.CommandText = "select RoomStatus from Room Where TypeRoomID = @TypeRoomID AND (RoomStatus = ((0)) OR RoomStatus = ((1)))";
+            command.Parameters.AddWithValue("@TypeRoomID", selectTypeRoom.SelectedValue);
             SqlDataReader dr = command.ExecuteReader();
             if (dr.Read())
             {
@@ -74,8 +74,9 @@ namespace WebApplication5
             command.Parameters.AddWithValue("@Reserve_Name", namePatient.Text);
             command.Parameters.AddWithValue("@Reserve_Date", dateTimeLocal.Text);
             command.Parameters.AddWithValue("@Reserve_TypeRoom", Convert.ToString(selectTypeRoom.SelectedItem));
-            string DateTimeStr = Convert.ToDateTime(dateTimeLocal.Text).ToString();
-                int r = command.ExecuteNonQuery();
+            // A date that does not parse is not sent; the failure message is shown instead.
+            DateTime reserveDate;
+            int r = DateTime.TryParse(dateTimeLocal.Text, out reserveDate) ? command.ExecuteNonQuery() : 0;
 
             if (r != 0 ) 
             {

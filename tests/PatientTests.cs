@@ -27,10 +27,10 @@ namespace WebApplication5.Tests
             var b = new Browser();
             b.AddType("ห้องพิเศษ");
             b.AddType("ห้องรวม");
-            b.AddRoom("101", "ห้องพิเศษ");
+            b.AddRoom("101 <1>", "ห้องพิเศษ");
             b.AddRoom("201", "ห้องรวม");
             b.AddRoom("202", "ห้องรวม");
-            b.AddBed("A", "101");
+            b.AddBed("A", "101 <1>");
             b.AddBed("B", "202");
             b.AddBed("C", "202");
 
@@ -39,6 +39,7 @@ namespace WebApplication5.Tests
             AddPatient(b, "สมชาย ใจดี", "ชาย");
             Assert.Contains("alert('เพิ่มผู้ป่วยใหม่เรียบร้อย')", b.Html);
             Assert.Equal("", b.Value("namePatient"));
+            Assert.DoesNotContain("checked", b.Html);
             Assert.Equal("2", b.Text("autoPatientID"));
             AddPatient(b, "สมหญิง รักดี", "หญิง");
             b.Get("patientLists.aspx");
@@ -50,20 +51,20 @@ namespace WebApplication5.Tests
             b.Post("Button1", null, ("searchIDP", "2"));
             Assert.Equal("สมหญิง รักดี", b.Text("namePatient"));
             Admit(b, "2", "ห้องรวม", "202", "C");
-            Admit(b, "1", "ห้องพิเศษ", "101", "A");
+            Admit(b, "1", "ห้องพิเศษ", "101 <1>", "A");
 
             b.Get("admitEnquiry.aspx");
             Assert.Contains(new[] { "2", "สมหญิง รักดี", "2", "3", "3", "Check-In", "แก้ไข" }, b.Rows().Select(r => r.ToArray()));
             Assert.Contains(new[] { "1", "สมชาย ใจดี", "1", "1", "1", "Check-In", "แก้ไข" }, b.Rows().Select(r => r.ToArray()));
-            Assert.Contains(new[] { "สมหญิง รักดี", "202", "C", "พร้อมใช้งาน" }, b.Rows().Select(r => r.ToArray()));
+            Assert.Equal(new[] { "สมชาย ใจดี|101 <1>|A", "สมหญิง รักดี|202|C" }, b.Rows().Where(r => r.Length == 4).Select(r => string.Join("|", r.Take(3))).OrderBy(r => r));
             string edit = b.Href("สมหญิง รักดี");
             Assert.StartsWith("Edit/Update/UpdateAdmitP.aspx?RoomDetail_IDP=2&", edit);
 
             b.Get("RoomEnquiry.aspx");
             b.Choose("typeRoomList", "ห้องรวม");
-            Assert.Equal(new[] { "1|พร้อมใช้งาน|202|ห้องรวม|||", "2|พร้อมใช้งาน|202|ห้องรวม|||" }, b.Rows().Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "1|พร้อมใช้งาน|202|ห้องรวม|||" }, b.Rows().Select(r => string.Join("|", r)));
             b.Choose("typeRoomList", "ห้องพิเศษ");
-            Assert.Equal(new[] { "1|พร้อมใช้งาน|101|ห้องพิเศษ|||" }, b.Rows().Select(r => string.Join("|", r)));
+            Assert.Equal(new[] { "1|พร้อมใช้งาน|101 <1>|ห้องพิเศษ|||" }, b.Rows().Select(r => string.Join("|", r)));
 
             b.Get("admitEnquiry.aspx");
             b.Get(edit);

@@ -24,6 +24,10 @@ namespace WebApplication5.Tests
             b.Get("manageReseveRoom.aspx");
             ChooseType(b, "ห้องเดี่ยว");
             Assert.Equal(("มีห้องว่าง", null), (b.Text("statusRoomResult1"), b.Text("statusRoomResult2")));
+            b.AddType("ห้องคู่");
+            b.Get("manageReseveRoom.aspx");
+            ChooseType(b, "ห้องคู่");
+            Assert.Equal((null, "ไม่มีห้องว่าง"), (b.Text("statusRoomResult1"), b.Text("statusRoomResult2")));
         }
 
         [Fact]
@@ -40,6 +44,8 @@ namespace WebApplication5.Tests
                 Assert.Contains("alert('ทำรายการจองเรียบร้อยแล้ว')", b.Html);
                 Assert.Equal(("", ""), (b.Value("namePatient"), b.Value("dateTimeLocal")));
             }
+            b.Post("ButtonSubmit", null, ("namePatient", "ไม่มีวัน"), ("dateTimeLocal", ""));
+            Assert.Contains("alert('ไม่สามารถทำรายการจองได้')", b.Html);
             b.Post("ButtonReset", null, ("namePatient", "ไม่จอง"), ("dateTimeLocal", "2026-12-22T10:00"));
             Assert.Equal("", b.Value("namePatient"));
 

@@ -88,6 +88,9 @@ namespace WebApplication5.Edit.Update
                 Response.Write("<script>alert('แก้ไขข้อมูลเรียบร้อย')</script>");
             } catch {
                 Response.Write("<script>alert('ไม่สามารถแก้ไขได้')</script>");
+                // Stays on the page, so the alert is shown and the edits are kept.
+                conn.Close();
+                return;
             }
 
             conn.Close();
