@@ -23,24 +23,30 @@ namespace WebApplication5
             string html_row = "";
 
             conn.Open();
-            SqlCommand command = conn.CreateCommand();
-            command.CommandType = System.Data.CommandType.Text;
-            command.CommandText = "select r.RoomName, t.TypeName from Room r, TypeRoom t Where r.TypeRoomID = t.IDT";
-            SqlDataReader dr = command.ExecuteReader();
-
-            int i = 1;
-            while (dr.Read())
+            try
             {
-                string RoomName = dr.GetString(0);
-                string TypeName = dr.GetString(1);
+                SqlCommand command = conn.CreateCommand();
+                command.CommandType = System.Data.CommandType.Text;
+                command.CommandText = "select r.RoomName, t.TypeName from Room r, TypeRoom t Where r.TypeRoomID = t.IDT";
+                SqlDataReader dr = command.ExecuteReader();
+
+                int i = 1;
+                while (dr.Read())
+                {
+                    string RoomName = dr.GetString(0);
+                    string TypeName = dr.GetString(1);
                 
-                html_row = html_row + "<tr>";
-                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomName) + "</td>";
-                html_row = html_row + "<td>" + HttpUtility.HtmlEncode(TypeName) + "</td>";
-                html_row = html_row + "</tr>";
-                i++;
+                    html_row = html_row + "<tr>";
+                    html_row = html_row + "<td>" + HttpUtility.HtmlEncode(RoomName) + "</td>";
+                    html_row = html_row + "<td>" + HttpUtility.HtmlEncode(TypeName) + "</td>";
+                    html_row = html_row + "</tr>";
+                    i++;
+                }
             }
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
 
             return html_row;
         }

@@ -38,38 +38,43 @@ namespace WebApplication5
         {
             string streader="";
             conn.Open();
-            SqlCommand cmd = conn.CreateCommand();
-            cmd.CommandType = System.Data.CommandType.Text;
-            cmd.CommandText = "select IDP,Pname,Gender,Tel from Patient";
-
-            SqlDataReader drlist;
-
-            drlist = cmd.ExecuteReader();
-            int iCount = 1;
-            while (drlist.Read())
+            try
             {
-                // GetInt32 and GetString require IDP to be int and the text columns non-null.
-                int idPatien = drlist.GetInt32(0);
-                string pName = drlist.GetString(1);
-                string gender = drlist.GetString(2);
-                string tel = drlist.GetString(3);
+                SqlCommand cmd = conn.CreateCommand();
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = "select IDP,Pname,Gender,Tel from Patient";
+
+                SqlDataReader drlist;
+
+                drlist = cmd.ExecuteReader();
+                int iCount = 1;
+                while (drlist.Read())
+                {
+                    // GetInt32 and GetString require IDP to be int and the text columns non-null.
+                    int idPatien = drlist.GetInt32(0);
+                    string pName = drlist.GetString(1);
+                    string gender = drlist.GetString(2);
+                    string tel = drlist.GetString(3);
                 
-                streader = streader + "<tr>";
+                    streader = streader + "<tr>";
 
-                // The integer ID needs no encoding.
-                streader = streader + "<td>" +idPatien+ "</td>";
-                streader = streader + "<td>" + HttpUtility.HtmlEncode(pName) + "</td>";
-                streader = streader + "<td>" + HttpUtility.HtmlEncode(gender) + "</td>";              
-                streader = streader + "<td>" + HttpUtility.HtmlEncode(tel) + "</td>";
-                // Empty trailing cell keeps the row aligned with an extra header column.
-                streader = streader + "<td></td>";
+                    // The integer ID needs no encoding.
+                    streader = streader + "<td>" +idPatien+ "</td>";
+                    streader = streader + "<td>" + HttpUtility.HtmlEncode(pName) + "</td>";
+                    streader = streader + "<td>" + HttpUtility.HtmlEncode(gender) + "</td>";              
+                    streader = streader + "<td>" + HttpUtility.HtmlEncode(tel) + "</td>";
+                    // Empty trailing cell keeps the row aligned with an extra header column.
+                    streader = streader + "<td></td>";
 
-                streader = streader + "</tr>";
-                iCount++;
+                    streader = streader + "</tr>";
+                    iCount++;
 
+                }
             }
-
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
             return streader;
         }
 
