@@ -28,12 +28,11 @@ namespace WebApplication5
             if (!IsPostBack)
             {
                 conn.Open();
-                SqlCommand roomnameList = new SqlCommand();
-                roomnameList = conn.CreateCommand();
-                roomnameList.CommandType = System.Data.CommandType.Text;
-                roomnameList.CommandText = "select * from Room";
+                SqlCommand cmd = conn.CreateCommand();
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = "select * from Room";
                 // The reader is consumed by DataBind, so Close must come after binding.
-                roomNumberList.DataSource = roomnameList.ExecuteReader();
+                roomNumberList.DataSource = cmd.ExecuteReader();
                 roomNumberList.DataValueField = "IDR";
                 roomNumberList.DataTextField = "RoomName";
                 roomNumberList.DataBind();

@@ -27,11 +27,10 @@ namespace WebApplication5
             {
 
                 conn.Open();
-                SqlCommand typeroomList = new SqlCommand();
-                typeroomList = conn.CreateCommand();
-                typeroomList.CommandType = System.Data.CommandType.Text;
-                typeroomList.CommandText = "select * from TypeRoom";
-                typeRoomList.DataSource = typeroomList.ExecuteReader();
+                SqlCommand cmd = conn.CreateCommand();
+                cmd.CommandType = System.Data.CommandType.Text;
+                cmd.CommandText = "select * from TypeRoom";
+                typeRoomList.DataSource = cmd.ExecuteReader();
                 typeRoomList.DataValueField = "IDT";
                 typeRoomList.DataTextField = "TypeName";
                 typeRoomList.DataBind();
