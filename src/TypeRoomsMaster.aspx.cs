@@ -57,8 +57,7 @@ namespace WebApplication5
             command.CommandType = System.Data.CommandType.Text;
             command.CommandText = "Select * From TypeRoom";
 
-            SqlCommand cmd = new SqlCommand(command.CommandText, conn);
-            SqlDataAdapter adap = new SqlDataAdapter(cmd);
+            SqlDataAdapter adap = new SqlDataAdapter(command);
             DataSet objDS = new DataSet();
             adap.Fill(objDS, "TypeRoom");
             GridView1.DataSource = objDS;

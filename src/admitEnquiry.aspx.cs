@@ -147,8 +147,6 @@ namespace WebApplication5
             cmd.CommandType = System.Data.CommandType.Text;
             cmd.CommandText = "Select * From RoomDetail";
 
-            // Replaces the command with an equivalent one built from the same text and connection.
-            cmd = new SqlCommand(cmd.CommandText, conn);
             SqlDataReader drListdata;
             drListdata = cmd.ExecuteReader();
             admitList.DataSource = drListdata;
