@@ -176,7 +176,6 @@ namespace WebApplication5
             cmd.Parameters.AddWithValue("@IDP", searchIDP.Text);
             string namePatient_ = Convert.ToString(cmd.ExecuteScalar());
             conn.Close();
-            namePatient_ = Convert.ToString(namePatient_);
             namePatient.Text = namePatient_;
         }
 
