@@ -51,7 +51,7 @@ namespace WebApplication5
                 while (drlist.Read())
                 {
                     // GetInt32 and GetString require IDP to be int and the text columns non-null.
-                    int idPatien = drlist.GetInt32(0);
+                    int idPatient = drlist.GetInt32(0);
                     string pName = drlist.GetString(1);
                     string gender = drlist.GetString(2);
                     string tel = drlist.GetString(3);
@@ -59,7 +59,7 @@ namespace WebApplication5
                     streader = streader + "<tr>";
 
                     // The integer ID needs no encoding.
-                    streader = streader + "<td>" +idPatien+ "</td>";
+                    streader = streader + "<td>" +idPatient+ "</td>";
                     streader = streader + "<td>" + HttpUtility.HtmlEncode(pName) + "</td>";
                     streader = streader + "<td>" + HttpUtility.HtmlEncode(gender) + "</td>";              
                     streader = streader + "<td>" + HttpUtility.HtmlEncode(tel) + "</td>";
